@@ -33,10 +33,10 @@ public class SlimeBrrrCode : MonoBehaviour
     {   
         // With the spawner at y 0 and hightOfSet 10, spawns land anywhere from -10 to 10.
         float lowestPoint = transform.position.y - hightOfSet;
-        float higestposint = transform.position.y + hightOfSet;
+        float highestPoint = transform.position.y + hightOfSet;
        
         // Only the y position is random; spawns keep the spawner's x, and z is always 0.
-        Instantiate(Slime, new Vector3(transform.position.x,UnityEngine.Random.Range(lowestPoint,higestposint),0), transform.rotation);
+        Instantiate(Slime, new Vector3(transform.position.x,UnityEngine.Random.Range(lowestPoint,highestPoint),0), transform.rotation);
     }
     
 }
